@@ -573,6 +573,14 @@ namespace ConfigLinkNetwork.Screens
 
         #region Serial port callbacks
         
+        /// <summary>
+        /// A setting that could not be read keeps the form's value, which Apply's checks then ask for.
+        /// </summary>
+        private void CallbackErrorRead(ErrorCodes error, RequestData request)
+        {
+            System.Diagnostics.Trace.TraceWarning("{0} : {1}", ParamKeyTool.GetKey(request.Structure, request.Identifier), error);
+        }
+
         private void SetDHCP(String dhcp)
         {
             this.BeginInvoke(new MethodInvoker(() =>
