@@ -52,7 +52,7 @@ namespace ConfigLinkNetwork.Tests
         }
 
         [Fact]
-        public void NoDevice_ShowsTheDriverStateAndItsPanel_RecheckUpdatesThem()
+        public void NoDevice_ShowsTheDriverStateAndItsPanel_RecheckRescanAndInstallMoveOn()
         {
             using (Wizard wizard = new Wizard(false))
             {
@@ -72,6 +72,15 @@ namespace ConfigLinkNetwork.Tests
                 Assert.Equal("OK", Wizard.Get<MetroLabel>(noDevice, "driverStateLbl").Text);
                 Assert.DoesNotContain(panels, panel => panel.Visible);
                 Assert.False(Wizard.Get<MetroButton>(noDevice, "installDrvBtn").Visible);
+
+                Wizard.Click(Wizard.Get<MetroButton>(noDevice, "rescanBtn"));
+                Assert.NotSame(noDevice, wizard.Screen<NoDevice>());
+
+                Wizard.SetDriver(false);
+                wizard.Form.GoToNoDeviceDetected();
+                Wizard.Click(Wizard.Get<MetroButton>(wizard.Screen<NoDevice>(), "installDrvBtn"));
+                wizard.Screen<DriverInstallation>();
+                Assert.Equal("OK", Wizard.Get<MetroLabel>(wizard.Screen<NoDevice>(), "driverStateLbl").Text);
             }
         }
 
