@@ -23,11 +23,6 @@ namespace ConfigLinkNetwork.Tests
             return configuration;
         }
 
-        private static T Field<T>(Configuration configuration, string name)
-        {
-            return Wizard.Get<T>(configuration, name);
-        }
-
         [Fact]
         public void WifiModule_LoadsItsSettingsAndTheNetworkList_FormRulesApply()
         {
@@ -35,27 +30,27 @@ namespace ConfigLinkNetwork.Tests
             {
                 wizard.SetWifiNetworks("Maison", "Bureau");
                 Configuration configuration = Open(wizard, "COM3", DaughterboardType.Wifi);
-                MetroComboBox ssidCbo = Field<MetroComboBox>(configuration, "ssidCbo");
-                MetroTextBox passwordTxt = Field<MetroTextBox>(configuration, "passwordTxt");
-                TableLayoutPanel table = Field<TableLayoutPanel>(configuration, "tableLayoutPanel1");
+                MetroComboBox ssidCbo = Wizard.Get<MetroComboBox>(configuration, "ssidCbo");
+                MetroTextBox passwordTxt = Wizard.Get<MetroTextBox>(configuration, "passwordTxt");
+                TableLayoutPanel table = Wizard.Get<TableLayoutPanel>(configuration, "tableLayoutPanel1");
 
                 Assert.Equal(new object[] { "Maison", "Bureau", CUSTOM_NETWORK }, ssidCbo.Items.Cast<object>());
                 Assert.Equal("Bureau", ssidCbo.SelectedItem);
                 Assert.Equal("motdepasse1", passwordTxt.Text);
-                Assert.Equal("192.168.1.50", Field<MetroTextBox>(configuration, "ipAddressTxt").Text);
-                Assert.Equal("255.255.255.0", Field<MetroTextBox>(configuration, "subnetworkTxt").Text);
-                Assert.Equal("192.168.1.1", Field<MetroTextBox>(configuration, "gatewayTxt").Text);
-                Assert.Equal("192.168.1.1", Field<MetroTextBox>(configuration, "dnsPrimaryTxt").Text);
-                Assert.False(Field<MetroCheckBox>(configuration, "dhcpChb").Checked);
-                Assert.True(Field<MetroTextBox>(configuration, "ipAddressTxt").Enabled);
+                Assert.Equal("192.168.1.50", Wizard.Get<MetroTextBox>(configuration, "ipAddressTxt").Text);
+                Assert.Equal("255.255.255.0", Wizard.Get<MetroTextBox>(configuration, "subnetworkTxt").Text);
+                Assert.Equal("192.168.1.1", Wizard.Get<MetroTextBox>(configuration, "gatewayTxt").Text);
+                Assert.Equal("192.168.1.1", Wizard.Get<MetroTextBox>(configuration, "dnsPrimaryTxt").Text);
+                Assert.False(Wizard.Get<MetroCheckBox>(configuration, "dhcpChb").Checked);
+                Assert.True(Wizard.Get<MetroTextBox>(configuration, "ipAddressTxt").Enabled);
                 Assert.Equal(0, table.RowStyles[1].Height);
 
                 ssidCbo.SelectedItem = CUSTOM_NETWORK;
                 Assert.Equal(34, table.RowStyles[1].Height);
 
-                Field<MetroCheckBox>(configuration, "dhcpChb").Checked = true;
-                Assert.False(Field<MetroTextBox>(configuration, "ipAddressTxt").Enabled);
-                Assert.False(Field<MetroTextBox>(configuration, "dnsSecondaryTxt").Enabled);
+                Wizard.Get<MetroCheckBox>(configuration, "dhcpChb").Checked = true;
+                Assert.False(Wizard.Get<MetroTextBox>(configuration, "ipAddressTxt").Enabled);
+                Assert.False(Wizard.Get<MetroTextBox>(configuration, "dnsSecondaryTxt").Enabled);
 
                 passwordTxt.SelectionStart = 3;
                 passwordTxt.SelectedText = "$";
@@ -70,10 +65,10 @@ namespace ConfigLinkNetwork.Tests
             using (Wizard wizard = new Wizard(true, "COM3", Wizard.WifiModule))
             {
                 Configuration configuration = Open(wizard, "COM3", DaughterboardType.Wifi);
-                TableLayoutPanel table = Field<TableLayoutPanel>(configuration, "tableLayoutPanel1");
-                MetroTextBox ssidTxt = Field<MetroTextBox>(configuration, "ssidTxt");
+                TableLayoutPanel table = Wizard.Get<TableLayoutPanel>(configuration, "tableLayoutPanel1");
+                MetroTextBox ssidTxt = Wizard.Get<MetroTextBox>(configuration, "ssidTxt");
 
-                Assert.Null(Field<MetroComboBox>(configuration, "ssidCbo").Parent);
+                Assert.Null(Wizard.Get<MetroComboBox>(configuration, "ssidCbo").Parent);
                 Assert.Equal(new TableLayoutPanelCellPosition(1, 0), table.GetPositionFromControl(ssidTxt));
                 Wizard.WaitFor(() => ssidTxt.Text == "Bureau", "the SSID");
             }
@@ -85,18 +80,18 @@ namespace ConfigLinkNetwork.Tests
             using (Wizard wizard = new Wizard(true, "COM4", Wizard.EthernetModule))
             {
                 Configuration configuration = Open(wizard, "COM4", DaughterboardType.Eth);
-                TableLayoutPanel table = Field<TableLayoutPanel>(configuration, "tableLayoutPanel1");
-                MetroTextBox ipAddressTxt = Field<MetroTextBox>(configuration, "ipAddressTxt");
+                TableLayoutPanel table = Wizard.Get<TableLayoutPanel>(configuration, "tableLayoutPanel1");
+                MetroTextBox ipAddressTxt = Wizard.Get<MetroTextBox>(configuration, "ipAddressTxt");
                 Assert.Equal(new float[] { 0, 0, 0 }, table.RowStyles.Cast<RowStyle>().Take(3).Select(row => row.Height));
 
                 ipAddressTxt.Text = "192.168.1.300";
-                Wizard.Click(Field<MetroButton>(configuration, "applyBtn"));
+                Wizard.Click(Wizard.Get<MetroButton>(configuration, "applyBtn"));
                 System.Threading.Thread.Sleep(200);
                 Application.DoEvents();
 
                 Assert.True(ipAddressTxt.WithError);
-                Assert.NotEmpty(Field<ErrorProvider>(configuration, "errorProvider").GetError(ipAddressTxt));
-                Assert.False(Field<MetroTextBox>(configuration, "gatewayTxt").WithError);
+                Assert.NotEmpty(Wizard.Get<ErrorProvider>(configuration, "errorProvider").GetError(ipAddressTxt));
+                Assert.False(Wizard.Get<MetroTextBox>(configuration, "gatewayTxt").WithError);
                 Assert.Equal(Wizard.EthernetModule, wizard.Module("COM4"));
                 Assert.Same(configuration, wizard.Screen<Configuration>());
             }
@@ -109,12 +104,12 @@ namespace ConfigLinkNetwork.Tests
             {
                 wizard.SetWifiNetworks("Maison", "Bureau");
                 Configuration configuration = Open(wizard, "COM3", DaughterboardType.Wifi);
-                Field<MetroComboBox>(configuration, "ssidCbo").SelectedItem = "Maison";
-                Field<MetroTextBox>(configuration, "passwordTxt").Text = "nouvellecle";
-                Field<MetroTextBox>(configuration, "ipAddressTxt").Text = "192.168.1.70";
+                Wizard.Get<MetroComboBox>(configuration, "ssidCbo").SelectedItem = "Maison";
+                Wizard.Get<MetroTextBox>(configuration, "passwordTxt").Text = "nouvellecle";
+                Wizard.Get<MetroTextBox>(configuration, "ipAddressTxt").Text = "192.168.1.70";
 
-                Wizard.Click(Field<MetroButton>(configuration, "applyBtn"));
-                Wizard.WaitFor(() => !Field<TableLayoutPanel>(configuration, "tableLayoutPanel1").Enabled && !Field<MetroButton>(configuration, "applyBtn").Enabled, "the form disabled");
+                Wizard.Click(Wizard.Get<MetroButton>(configuration, "applyBtn"));
+                Wizard.WaitFor(() => !Wizard.Get<TableLayoutPanel>(configuration, "tableLayoutPanel1").Enabled && !Wizard.Get<MetroButton>(configuration, "applyBtn").Enabled, "the form disabled");
                 wizard.Screen<Finish>();
 
                 string module = wizard.Module("COM3");
@@ -133,7 +128,7 @@ namespace ConfigLinkNetwork.Tests
             using (Timer dialogWatch = new Timer { Interval = 50 })
             {
                 Configuration configuration = Open(wizard, "COM3", DaughterboardType.Wifi);
-                Field<MetroTextBox>(configuration, "passwordTxt").Text = "court";
+                Wizard.Get<MetroTextBox>(configuration, "passwordTxt").Text = "court";
                 string dialogText = null;
                 dialogWatch.Tick += (sender, e) =>
                 {
@@ -147,9 +142,9 @@ namespace ConfigLinkNetwork.Tests
                 };
                 dialogWatch.Start();
 
-                Wizard.Click(Field<MetroButton>(configuration, "applyBtn"));
+                Wizard.Click(Wizard.Get<MetroButton>(configuration, "applyBtn"));
                 Wizard.WaitFor(() => dialogText != null, "the dialog");
-                Wizard.WaitFor(() => Field<MetroButton>(configuration, "applyBtn").Enabled, "the form enabled again");
+                Wizard.WaitFor(() => Wizard.Get<MetroButton>(configuration, "applyBtn").Enabled, "the form enabled again");
 
                 Assert.Contains(" - Clé WPA : Valeur refusée par le module", dialogText);
                 Assert.DoesNotContain("Adresse IP", dialogText);
@@ -164,9 +159,9 @@ namespace ConfigLinkNetwork.Tests
             using (Wizard wizard = new Wizard(true, "COM4", Wizard.EthernetModule))
             {
                 Configuration configuration = Open(wizard, "COM4", DaughterboardType.Eth);
-                IManager commManager = Field<IManager>(configuration, "_commManager");
+                IManager commManager = Wizard.Get<IManager>(configuration, "_commManager");
 
-                Wizard.Click(Field<MetroButton>(configuration, "cancelBtn"));
+                Wizard.Click(Wizard.Get<MetroButton>(configuration, "cancelBtn"));
 
                 Assert.Throws<InvalidOperationException>(() => commManager.ReadEthIP(ip => { }, (error, request) => { }));
                 wizard.Screen<Selection>();
