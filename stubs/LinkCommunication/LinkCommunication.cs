@@ -181,7 +181,7 @@ namespace LinkCommunication.Communication
             _requests.Add(() =>
             {
                 Dictionary<string, string> values = Load(file);
-                string value = "";
+                string value;
                 if (values == null)
                 {
                     errorCallback(ErrorCodes.NO_RESPONSE, ParamKeyTool.GetRequest(key));
