@@ -1,5 +1,6 @@
 // Stand-in for the MetroFramework (MetroModernUI) control library, which no registry here serves.
-// Each control is the plain WinForms control underneath, with only the members the program uses.
+// Each control is the plain WinForms control underneath (MetroTextBox hosts one), with only the members
+// the program uses.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -199,14 +200,74 @@ namespace MetroFramework.Controls
         }
     }
 
-    public class MetroTextBox : TextBox
+    /// <summary>
+    /// A control that hosts a TextBox filling it, so that its layout cell sets its height, down to 0.
+    /// </summary>
+    public class MetroTextBox : Control
     {
+        private readonly TextBox _textBox = new TextBox { Dock = DockStyle.Fill };
         private bool _withError;
 
         public MetroTextBox()
         {
             Font = MetroFonts.Get(14, FontStyle.Regular);
             CustomButton = new MetroButton();
+            _textBox.TextChanged += (sender, e) => OnTextChanged(e);
+            Controls.Add(_textBox);
+        }
+
+        public override string Text
+        {
+            get { return _textBox.Text; }
+            set { _textBox.Text = value; }
+        }
+
+        public int SelectionStart
+        {
+            get { return _textBox.SelectionStart; }
+            set { _textBox.SelectionStart = value; }
+        }
+
+        public int SelectionLength
+        {
+            get { return _textBox.SelectionLength; }
+            set { _textBox.SelectionLength = value; }
+        }
+
+        public string SelectedText
+        {
+            get { return _textBox.SelectedText; }
+            set { _textBox.SelectedText = value; }
+        }
+
+        public char PasswordChar
+        {
+            get { return _textBox.PasswordChar; }
+            set { _textBox.PasswordChar = value; }
+        }
+
+        public int MaxLength
+        {
+            get { return _textBox.MaxLength; }
+            set { _textBox.MaxLength = value; }
+        }
+
+        public string[] Lines
+        {
+            get { return _textBox.Lines; }
+            set { _textBox.Lines = value; }
+        }
+
+        public ScrollBars ScrollBars
+        {
+            get { return _textBox.ScrollBars; }
+            set { _textBox.ScrollBars = value; }
+        }
+
+        public bool ShortcutsEnabled
+        {
+            get { return _textBox.ShortcutsEnabled; }
+            set { _textBox.ShortcutsEnabled = value; }
         }
 
         /// <summary>The button that can stand at the right of the box; kept hidden here.</summary>
@@ -219,13 +280,29 @@ namespace MetroFramework.Controls
             set
             {
                 _withError = value;
-                BackColor = value ? Color.FromArgb(255, 220, 220) : SystemColors.Window;
+                _textBox.BackColor = value ? Color.FromArgb(255, 220, 220) : SystemColors.Window;
             }
         }
 
         public bool UseSelectable { get; set; }
         public Color WaterMarkColor { get; set; }
         public Font WaterMarkFont { get; set; }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            _textBox.Focus();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            // Mono makes a new window one pixel high at least: a box whose cell has no height is laid out again to none.
+            if (Height == 1 && Parent != null)
+            {
+                Parent.PerformLayout();
+            }
+        }
     }
 
     /// <summary>

@@ -83,6 +83,7 @@ namespace ConfigLinkNetwork.Tests
                 TableLayoutPanel table = Wizard.Get<TableLayoutPanel>(configuration, "tableLayoutPanel1");
                 MetroTextBox ipAddressTxt = Wizard.Get<MetroTextBox>(configuration, "ipAddressTxt");
                 Assert.Equal(new float[] { 0, 0, 0 }, table.RowStyles.Cast<RowStyle>().Take(3).Select(row => row.Height));
+                Assert.Equal(new[] { 0, 0 }, new[] { "ssidTxt", "passwordTxt" }.Select(name => Wizard.Get<MetroTextBox>(configuration, name).Height));
 
                 ipAddressTxt.Text = "192.168.1.300";
                 Wizard.Click(Wizard.Get<MetroButton>(configuration, "applyBtn"));
