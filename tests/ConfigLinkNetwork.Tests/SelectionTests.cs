@@ -27,8 +27,6 @@ namespace ConfigLinkNetwork.Tests
                 Assert.Equal("Alarm AL2001", Wizard.Get<MetroRadioButton>(selection, "linksRadio1").Text);
                 Assert.Equal("Link LK1001 (Wifi)", Wizard.Get<MetroRadioButton>(selection, "linksRadio2").Text);
                 Assert.Equal("Link LK1002 (Ethernet)", Wizard.Get<MetroRadioButton>(selection, "linksRadio3").Text);
-                Assert.True(Wizard.Get<MetroButton>(selection, "configureBtn").Enabled);
-                Assert.False(Wizard.Get<MetroLabel>(selection, "noConfigLbl").Visible);
 
                 Wizard.Get<MetroRadioButton>(selection, "linksRadio3").Checked = true;
                 Assert.NotNull(Wizard.Get<PictureBox>(selection, "linkPicture").Image);
@@ -41,7 +39,7 @@ namespace ConfigLinkNetwork.Tests
         }
 
         [Fact]
-        public void Selection_EndingWithAnAlarm_TurnsConfigureOff_RescanLinkScans()
+        public void Selection_ConfigureFollowsTheCheckedModule_RescanLinkScans()
         {
             using (Wizard wizard = new Wizard(true))
             {
@@ -52,6 +50,11 @@ namespace ConfigLinkNetwork.Tests
                 });
                 Selection selection = wizard.Screen<Selection>();
 
+                Assert.True(Wizard.Get<MetroRadioButton>(selection, "linksRadio1").Checked);
+                Assert.True(Wizard.Get<MetroButton>(selection, "configureBtn").Enabled);
+                Assert.False(Wizard.Get<MetroLabel>(selection, "noConfigLbl").Visible);
+
+                Wizard.Get<MetroRadioButton>(selection, "linksRadio2").Checked = true;
                 Assert.False(Wizard.Get<MetroButton>(selection, "configureBtn").Enabled);
                 Assert.True(Wizard.Get<MetroLabel>(selection, "noConfigLbl").Visible);
 

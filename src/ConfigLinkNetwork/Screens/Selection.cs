@@ -131,6 +131,9 @@ namespace ConfigLinkNetwork.Screens
           break;
       }
 
+      // Configure and the no-configuration label follow the checked module.
+      configureBtn.Enabled = _links[index].DaughterboardType != DaughterboardType.None;
+      noConfigLbl.Visible = !configureBtn.Enabled;
       _selectedLink = _links[index];
     }
 
