@@ -123,6 +123,31 @@ namespace ConfigLinkNetwork.Tests
         }
 
         [Fact]
+        public void WriteAnswersOnSeveralThreads_AllCountDown_ThenShowsFinish()
+        {
+            using (Wizard wizard = new Wizard(true, "COM4", Wizard.EthernetModule))
+            {
+                Configuration configuration = Open(wizard, "COM4", DaughterboardType.Eth);
+                Action<string> callbackWrite = (Action<string>)Delegate.CreateDelegate(typeof(Action<string>), configuration,
+                    typeof(Configuration).GetMethod("CallbackWrite", BindingFlags.NonPublic | BindingFlags.Instance));
+                configuration.CptProcessingWrite = 4 * 2000;
+
+                System.Threading.Thread[] listeners = Enumerable.Range(0, 4).Select(i => new System.Threading.Thread(() =>
+                {
+                    for (int ack = 0; ack < 2000; ack++)
+                    {
+                        callbackWrite("ACK");
+                    }
+                })).ToArray();
+                Array.ForEach(listeners, listener => listener.Start());
+                Array.ForEach(listeners, listener => listener.Join());
+
+                Assert.Equal(0, configuration.CptProcessingWrite);
+                wizard.Screen<Finish>();
+            }
+        }
+
+        [Fact]
         public void Apply_WithAValueTheModuleRefuses_ListsItInTheRetryDialog()
         {
             using (Wizard wizard = new Wizard(true, "COM3", Wizard.WifiModule))

@@ -43,6 +43,7 @@ namespace ConfigLinkNetwork.Screens
         /// <summary>
         /// Number of request action writing.
         /// Disable the UI when we process a wrtinting action and enable it when it's done or in error case.
+        /// Write callbacks run on other threads, so each count up or down is made under lock (_errors).
         /// </summary>
         public int CptProcessingWrite
         {
@@ -301,17 +302,26 @@ namespace ConfigLinkNetwork.Screens
                 // from bringing it to zero while writes are still being sent. Counts are Wi-Fi 2,
                 // DHCP 1 and static 5. For example, Ethernet with DHCP sends 1 write, and Wi-Fi
                 // with static addressing sends 8.
-                CptProcessingWrite += 2;
+                lock (_errors)
+                {
+                    CptProcessingWrite += 2;
+                }
                 _commManager.WriteWifiSSID(CallbackWrite, _link.Ssid, CallbackErrorWrite);
                 _commManager.WriteWifiKeyWPA(CallbackWrite, _link.Key, CallbackErrorWrite);
             }
 
-            CptProcessingWrite++;
+            lock (_errors)
+            {
+                CptProcessingWrite++;
+            }
             _commManager.WriteEthDHCP(CallbackWrite, _link.Dhcp ? MsgConstants.Response.TRUE : MsgConstants.Response.FALSE, CallbackErrorWrite);
             // Using static configuration, we write all the parameters
             if (!_link.Dhcp)
             {
-                CptProcessingWrite += 5;
+                lock (_errors)
+                {
+                    CptProcessingWrite += 5;
+                }
                 _commManager.WriteEthIP(CallbackWrite, _link.Ip, CallbackErrorWrite);
                 _commManager.WriteEthMASK(CallbackWrite, _link.Subnetwork, CallbackErrorWrite);
                 _commManager.WriteEthGateway(CallbackWrite, _link.Gateway, CallbackErrorWrite);
@@ -324,20 +334,23 @@ namespace ConfigLinkNetwork.Screens
 
         private void CallbackWrite(String ack)
         {
-            CptProcessingWrite--;
+            lock (_errors)
+            {
+                CptProcessingWrite--;
+            }
         }
 
         private void CallbackErrorWrite(ErrorCodes error, RequestData request)
         {
-            // Working task can be in multithreading, protect the list with lock
+            // Working task can be in multithreading, protect the list and the counter with lock
             lock (_errors)
             {
                 // The request's structure and identifier are mapped back to the setting, and the
                 // retry switch uses that setting to pick the write to resend.
                 _errors.Add(new KeyValuePair<ParamKey, ErrorCodes>(ParamKeyTool.GetKey(request.Structure, request.Identifier), error));
+                // Failed writes count down too, so zero is reached even when every write fails.
+                CptProcessingWrite--;
             }
-            // Failed writes count down too, so zero is reached even when every write fails.
-            CptProcessingWrite--;
         }
 
         /// <summary>
