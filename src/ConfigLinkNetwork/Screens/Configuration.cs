@@ -577,9 +577,9 @@ namespace ConfigLinkNetwork.Screens
             {
                 int cursor = passwordTxt.SelectionStart;
                 passwordTxt.Text = passwordTxt.Text.Replace("$", "");
-                // The cursor moves back one place, clamped to the new length. For example, typing
-                // '$' between "ab" and "c" gives cursor 3, which leaves "abc" with cursor 2.
-                int cursorDest = cursor - 1 >= passwordTxt.Text.Length ? passwordTxt.Text.Length : cursor - 1;
+                // The cursor moves back one place, kept between 0 and the new length. For example,
+                // typing '$' between "ab" and "c" gives cursor 3, which leaves "abc" with cursor 2.
+                int cursorDest = cursor - 1 >= passwordTxt.Text.Length ? passwordTxt.Text.Length : Math.Max(cursor - 1, 0);
                 passwordTxt.SelectionStart = cursorDest;
             }
         }
