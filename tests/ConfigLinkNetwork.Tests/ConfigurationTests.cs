@@ -148,6 +148,19 @@ namespace ConfigLinkNetwork.Tests
         }
 
         [Fact]
+        public void ModuleOnDhcp_LoadsWithTheStaticFieldsOff()
+        {
+            using (Wizard wizard = new Wizard(true, "COM4", Wizard.EthernetModule.Replace("DHCP=FALSE", "DHCP=TRUE")))
+            {
+                Configuration configuration = Open(wizard, "COM4", DaughterboardType.Eth);
+
+                Assert.True(Wizard.Get<MetroCheckBox>(configuration, "dhcpChb").Checked);
+                Assert.False(Wizard.Get<MetroTextBox>(configuration, "ipAddressTxt").Enabled);
+                Assert.False(Wizard.Get<MetroTextBox>(configuration, "dnsSecondaryTxt").Enabled);
+            }
+        }
+
+        [Fact]
         public void Apply_WithAValueTheModuleRefuses_ListsItInTheRetryDialog()
         {
             using (Wizard wizard = new Wizard(true, "COM3", Wizard.WifiModule))
