@@ -29,7 +29,7 @@ namespace ConfigLinkNetwork.Screens
                                           // minute. Only Missing keeps the loop going, so Unknown
                                           // or Installed stops it at once.
                                           int nbTry = 0;
-                                          while (DriverManager.IsFtdiDriverInstalled() == DriverPresence.Missing && nbTry < (60))
+                                          while (DriverManager.IsFtdiDriverInstalled() == DriverPresence.Missing && nbTry < 60)
                                           {
                                               nbTry++;
                                               System.Threading.Thread.Sleep(1000);
