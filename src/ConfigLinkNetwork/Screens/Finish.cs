@@ -23,7 +23,7 @@ namespace ConfigLinkNetwork.Screens
         }
 
         /// <summary>
-        /// Rescans with true, unlike the false the other screens pass.
+        /// Rescans with the transition inversed, as the other screens do when going back.
         /// </summary>
         private void rescan_Click(object sender, EventArgs e)
         {
